@@ -141,7 +141,7 @@ namespace K_SELVODOR_KYOTSU_CLIENT
             ThemesData themesData = new ThemesData();
             // First() throws if no theme matches the saved THEME_ID, so the setting must always
             // hold an ID present in ThemesData.
-            ThemeItem selectItem = themesData.ThemeItems.Where(theme => theme.ThemeID == Properties.Settings.Default.THEME_ID).First();
+            ThemeItem selectItem = themesData.ThemeItems.Where(theme => theme.ThemeID == K_SELVODOR_KYOTSU_CLIENT.Properties.Settings.Default.THEME_ID).First();
 
             // テーマを設定
             ThemeManager.ApplicationTheme = selectItem.Theme;
