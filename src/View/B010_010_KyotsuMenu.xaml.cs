@@ -211,15 +211,20 @@ namespace K_SELVODOR_KYOTSU_CLIENT.View
             // from this menu.
             try
             {
+                // 前回のプロセスを開放
+                if (this.rcProcess != null)
+                {
+                    this.rcProcess.Dispose();
+                }
+
                 // プロセスを起動
                 this.rcProcess = Process.Start(startInfo);
 
-                // Exitedイベントの発生を可能
-
-                this.rcProcess.EnableRaisingEvents = true;
-
-                // Exitedイベント設定
+                // Exitedイベント設定(すぐに終了しても通知されるよう、発生を可能にする前に設定)
                 this.rcProcess.Exited += new EventHandler(this.rcProcess_Exited);
+
+                // Exitedイベントの発生を可能
+                this.rcProcess.EnableRaisingEvents = true;
             }
             catch (Exception ex)
             {
@@ -278,14 +283,20 @@ namespace K_SELVODOR_KYOTSU_CLIENT.View
 
             try
             {
+                // 前回のプロセスを開放
+                if (this.fnProcess != null)
+                {
+                    this.fnProcess.Dispose();
+                }
+
                 // プロセスを起動
                 this.fnProcess = Process.Start(startInfo);
 
+                // Exitedイベント設定(すぐに終了しても通知されるよう、発生を可能にする前に設定)
+                this.fnProcess.Exited += new EventHandler(this.fnProcess_Exited);
+
                 // Exitedイベントの発生を可能
                 this.fnProcess.EnableRaisingEvents = true;
-
-                // Exitedイベント設定
-                this.fnProcess.Exited += new EventHandler(this.fnProcess_Exited);
             }
             catch (Exception ex)
             {
@@ -341,15 +352,20 @@ namespace K_SELVODOR_KYOTSU_CLIENT.View
 
             try
             {
+                // 前回のプロセスを開放
+                if (this.compassProcess != null)
+                {
+                    this.compassProcess.Dispose();
+                }
+
                 // プロセスを起動
                 this.compassProcess = Process.Start(startInfo);
 
-                // Exitedイベントの発生を可能
-
-                this.compassProcess.EnableRaisingEvents = true;
-
-                // Exitedイベント設定
+                // Exitedイベント設定(すぐに終了しても通知されるよう、発生を可能にする前に設定)
                 this.compassProcess.Exited += new EventHandler(this.compassProcess_Exited);
+
+                // Exitedイベントの発生を可能
+                this.compassProcess.EnableRaisingEvents = true;
             }
             catch (Exception ex)
             {
@@ -405,15 +421,20 @@ namespace K_SELVODOR_KYOTSU_CLIENT.View
 
             try
             {
+                // 前回のプロセスを開放
+                if (this.escortProcess != null)
+                {
+                    this.escortProcess.Dispose();
+                }
+
                 // プロセスを起動
                 this.escortProcess = Process.Start(startInfo);
 
-                // Exitedイベントの発生を可能
-
-                this.escortProcess.EnableRaisingEvents = true;
-
-                // Exitedイベント設定
+                // Exitedイベント設定(すぐに終了しても通知されるよう、発生を可能にする前に設定)
                 this.escortProcess.Exited += new EventHandler(this.escortProcess_Exited);
+
+                // Exitedイベントの発生を可能
+                this.escortProcess.EnableRaisingEvents = true;
             }
             catch (Exception ex)
             {
@@ -442,20 +463,18 @@ namespace K_SELVODOR_KYOTSU_CLIENT.View
             // 日時を取得
             DateTime currentDt = DateTime.Now;
 
-            // 最終終了日時を更新
-            Properties.Settings.Default.LAST_RC_USED_DATETIME = currentDt;
-            // Runs on a thread-pool thread; the exit time overwrites the start time, so the stored
-            // value becomes the last time the program closed.
-            Properties.Settings.Default.Save();
-
-            // 別スレッドから呼ばれるため、UIの更新はDispatcher経由で行う
+            // 別スレッドから呼ばれるため、設定の保存とUIの更新はDispatcher経由で行う
             this.Dispatcher.Invoke(
                 () =>
                 {
+                    // 最終終了日時を更新
+                    Properties.Settings.Default.LAST_RC_USED_DATETIME = currentDt;
+                    // The exit time overwrites the start time, so the stored value becomes the
+                    // last time the program closed.
+                    Properties.Settings.Default.Save();
+
                     // 最終起動日時を表示
-                    rcLastUsedDt.Content = Display.TXT_LAST_USED_DATETIME + currentDt.ToString();
-                    // The label here uses the default ToString format, so after an exit it can
-                    // differ from the fixed yyyy/MM/dd HH:mm:ss format used at startup and launch.
+                    rcLastUsedDt.Content = Display.TXT_LAST_USED_DATETIME + currentDt.ToString(DATETIME_FORMAT);
                     rc.IsEnabled = true;
                 });
         }
@@ -471,18 +490,17 @@ namespace K_SELVODOR_KYOTSU_CLIENT.View
             // 日時を取得
             DateTime currentDt = DateTime.Now;
 
-            // 最終終了日時を更新
-            Properties.Settings.Default.LAST_FN_USED_DATETIME = currentDt;
-            // Exit time overwrites the start time in the stored freight-cost setting, written from
-            // the thread-pool thread.
-            Properties.Settings.Default.Save();
-
-            // 別スレッドから呼ばれるため、UIの更新はDispatcher経由で行う
+            // 別スレッドから呼ばれるため、設定の保存とUIの更新はDispatcher経由で行う
             this.Dispatcher.Invoke(
                 () =>
                 {
+                    // 最終終了日時を更新
+                    Properties.Settings.Default.LAST_FN_USED_DATETIME = currentDt;
+                    // Exit time overwrites the start time in the stored freight-cost setting.
+                    Properties.Settings.Default.Save();
+
                     // 最終起動日時を表示
-                    fnLastUsedDt.Content = Display.TXT_LAST_USED_DATETIME + currentDt.ToString();
+                    fnLastUsedDt.Content = Display.TXT_LAST_USED_DATETIME + currentDt.ToString(DATETIME_FORMAT);
                     fn.IsEnabled = true;
                 });
         }
@@ -498,18 +516,17 @@ namespace K_SELVODOR_KYOTSU_CLIENT.View
             // 日時を取得
             DateTime currentDt = DateTime.Now;
 
-            // 最終終了日時を更新
-            Properties.Settings.Default.LAST_COMPASS_USED_DATETIME = currentDt;
-            // Exit time overwrites the start time in the stored route setting, written from the
-            // thread-pool thread.
-            Properties.Settings.Default.Save();
-
-            // 別スレッドから呼ばれるため、UIの更新はDispatcher経由で行う
+            // 別スレッドから呼ばれるため、設定の保存とUIの更新はDispatcher経由で行う
             this.Dispatcher.Invoke(
                 () =>
                 {
+                    // 最終終了日時を更新
+                    Properties.Settings.Default.LAST_COMPASS_USED_DATETIME = currentDt;
+                    // Exit time overwrites the start time in the stored route setting.
+                    Properties.Settings.Default.Save();
+
                     // 最終起動日時を表示
-                    compassLastUsedDt.Content = Display.TXT_LAST_USED_DATETIME + currentDt.ToString();
+                    compassLastUsedDt.Content = Display.TXT_LAST_USED_DATETIME + currentDt.ToString(DATETIME_FORMAT);
                     compass.IsEnabled = true;
                 });
         }
@@ -525,18 +542,17 @@ namespace K_SELVODOR_KYOTSU_CLIENT.View
             // 日時を取得
             DateTime currentDt = DateTime.Now;
 
-            // 最終終了日時を更新
-            Properties.Settings.Default.LAST_ESCORT_USED_DATETIME = currentDt;
-            // Exit time overwrites the start time in the stored escort setting, written from the
-            // thread-pool thread.
-            Properties.Settings.Default.Save();
-
-            // 別スレッドから呼ばれるため、UIの更新はDispatcher経由で行う
+            // 別スレッドから呼ばれるため、設定の保存とUIの更新はDispatcher経由で行う
             this.Dispatcher.Invoke(
                 () =>
                 {
+                    // 最終終了日時を更新
+                    Properties.Settings.Default.LAST_ESCORT_USED_DATETIME = currentDt;
+                    // Exit time overwrites the start time in the stored escort setting.
+                    Properties.Settings.Default.Save();
+
                     // 最終起動日時を表示
-                    escortLastUsedDt.Content = Display.TXT_LAST_USED_DATETIME + currentDt.ToString();
+                    escortLastUsedDt.Content = Display.TXT_LAST_USED_DATETIME + currentDt.ToString(DATETIME_FORMAT);
                     escort.IsEnabled = true;
                 });
         }
