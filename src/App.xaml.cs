@@ -150,7 +150,7 @@ namespace K_SELVODOR_KYOTSU_CLIENT
             {
                 // The duplicate warning is shown from a worker thread and awaited, and Shutdown
                 // runs only after the user dismisses it.
-                MessageBoxResult ret = await Task.Run<MessageBoxResult>(
+                await Task.Run(
                     () =>
                     {
                         // ｴﾗｰﾒｯｾｰｼﾞを表示する。
