@@ -118,18 +118,18 @@ namespace K_SELVODOR_KYOTSU_CLIENT.View
 
             // Each mode gets its own combo list, filtered from the full history. Both lists keep
             // the history order, so the most recent server for that mode comes first.
-            this.serverComboElementsCs = new List<DObjLoginInfo>(this.loginHistoryInfo.Where(histoies => histoies.SaCsCloudMode == SA_CS_CLOUD_MODE.ClientServer));
-            this.serverComboElementsCloud = new List<DObjLoginInfo>(this.loginHistoryInfo.Where(histoies => histoies.SaCsCloudMode == SA_CS_CLOUD_MODE.Cloud));
+            this.serverComboElementsCs = new List<DObjLoginInfo>(this.loginHistoryInfo.Where(history => history.SaCsCloudMode == SA_CS_CLOUD_MODE.ClientServer));
+            this.serverComboElementsCloud = new List<DObjLoginInfo>(this.loginHistoryInfo.Where(history => history.SaCsCloudMode == SA_CS_CLOUD_MODE.Cloud));
 
             // 入力情報を作成
             this.serverInfo = new VmServerConnection()
             {
-                Mode = this.loginHistoryInfo.Select(histoies => histoies.SaCsCloudMode).FirstOrDefault(),
-                StandAloneIsChecked = this.loginHistoryInfo.Select(histoies => histoies.SaCsCloudMode).FirstOrDefault() == SA_CS_CLOUD_MODE.StandAlone,
-                ClientServerIsChecked = this.loginHistoryInfo.Select(histoies => histoies.SaCsCloudMode).FirstOrDefault() == SA_CS_CLOUD_MODE.ClientServer,
-                CloudIsChecked = this.loginHistoryInfo.Select(histoies => histoies.SaCsCloudMode).FirstOrDefault() == SA_CS_CLOUD_MODE.Cloud,
-                KokyakuId = this.loginHistoryInfo.Select(histoies => histoies.KokyakuId).First().ToString(),
-                ServerName = this.loginHistoryInfo.Select(histoies => histoies.ServerName).First().ToString()
+                Mode = this.loginHistoryInfo.Select(history => history.SaCsCloudMode).FirstOrDefault(),
+                StandAloneIsChecked = this.loginHistoryInfo.Select(history => history.SaCsCloudMode).FirstOrDefault() == SA_CS_CLOUD_MODE.StandAlone,
+                ClientServerIsChecked = this.loginHistoryInfo.Select(history => history.SaCsCloudMode).FirstOrDefault() == SA_CS_CLOUD_MODE.ClientServer,
+                CloudIsChecked = this.loginHistoryInfo.Select(history => history.SaCsCloudMode).FirstOrDefault() == SA_CS_CLOUD_MODE.Cloud,
+                KokyakuId = this.loginHistoryInfo.Select(history => history.KokyakuId).First().ToString(),
+                ServerName = this.loginHistoryInfo.Select(history => history.ServerName).First().ToString()
             };
         }
 
